@@ -53,9 +53,10 @@ namespace Northwind.NET.BLL
             NorthwindNETEntities ctx = Globals.CreateObjectContext();
 
             // An empty or null countryName returns every customer, and any other value is compared
-            // without regard to case. The query stays deferred, so it runs only when the caller
-            // enumerates the result, and it still needs the context at that time.
-            var customers = ctx.Customer.Where(c => String.IsNullOrEmpty(countryName) || String.Compare(c.Country, countryName, true) == 0)
+            // without regard to case, both sides upper-cased so the store can translate it. The
+            // query stays deferred, so it runs only when the caller enumerates the result, and it
+            // still needs the context at that time.
+            var customers = ctx.Customer.Where(c => String.IsNullOrEmpty(countryName) || c.Country.ToUpper() == countryName.ToUpper())
                 .Select(c => new { c.ID, c.Code, c.Name, c.Address, c.City, c.Region, c.PostalCode, c.Country });
 
             return customers;
@@ -193,6 +194,206 @@ namespace Northwind.NET.BLL
                        };
 
             return data;
+        }
+
+        public static object Invoice(int? orderId)
+        {
+            NorthwindNETEntities ctx = Globals.CreateObjectContext();
+
+            // One row per order line; a null orderId lists the lines of every order.
+            var data = from o in ctx.Order
+                       join c in ctx.Customer on o.CustomerID equals c.ID
+                       join e in ctx.Employee on o.EmployeeID equals e.ID
+                       join s in ctx.Shipper on o.ShipperID equals s.ID
+                       join d in ctx.OrderDetail on o.ID equals d.OrderID
+                       join p in ctx.Product on d.ProductID equals p.ID
+                       where !orderId.HasValue || o.ID == orderId.Value
+                       orderby o.ID, p.Name
+                       select new
+                       {
+                           OrderID = o.ID,
+                           o.OrderDate,
+                           o.RequiredDate,
+                           o.ShippedDate,
+                           CustomerName = c.Name,
+                           c.Address,
+                           c.City,
+                           c.Region,
+                           c.PostalCode,
+                           c.Country,
+                           Salesperson = e.FirstName + " " + e.LastName,
+                           ShipperName = s.Name,
+                           ProductName = p.Name,
+                           d.UnitPrice,
+                           d.Quantity,
+                           d.Discount,
+                           ExtendedPrice = d.UnitPrice * d.Quantity * (1 - d.Discount),
+                           o.Freight
+                       };
+
+            return data.ToList();
+        }
+
+        /// <summary>
+        /// A shipped order with its subtotal, the sum over its lines of UnitPrice x Quantity x
+        /// (1 - Discount).
+        /// </summary>
+        private class ShippedOrder
+        {
+            public int OrderID;
+            public DateTime ShippedDate;
+            public string CustomerName;
+            public string EmployeeCountry;
+            public string LastName;
+            public string FirstName;
+            public decimal Subtotal;
+        }
+
+        /// <summary>
+        /// Orders with no shipped date are left out. The lines are read in one query and summed
+        /// per order here.
+        /// </summary>
+        private static List<ShippedOrder> ShippedOrders()
+        {
+            NorthwindNETEntities ctx = Globals.CreateObjectContext();
+
+            var lines = (from o in ctx.Order
+                         join c in ctx.Customer on o.CustomerID equals c.ID
+                         join e in ctx.Employee on o.EmployeeID equals e.ID
+                         join d in ctx.OrderDetail on o.ID equals d.OrderID
+                         where o.ShippedDate != null
+                         select new
+                         {
+                             o.ID,
+                             ShippedDate = o.ShippedDate.Value,
+                             CustomerName = c.Name,
+                             e.Country,
+                             e.LastName,
+                             e.FirstName,
+                             ExtendedPrice = d.UnitPrice * d.Quantity * (1 - d.Discount)
+                         }).ToList();
+
+            return lines.GroupBy(l => l.ID).Select(g => new ShippedOrder()
+            {
+                OrderID = g.Key,
+                ShippedDate = g.First().ShippedDate,
+                CustomerName = g.First().CustomerName,
+                EmployeeCountry = g.First().Country,
+                LastName = g.First().LastName,
+                FirstName = g.First().FirstName,
+                Subtotal = g.Sum(l => l.ExtendedPrice)
+            }).ToList();
+        }
+
+        private static int Quarter(DateTime date)
+        {
+            return (date.Month - 1) / 3 + 1;
+        }
+
+        public static object SummaryOfSalesByYear()
+        {
+            return ShippedOrders().GroupBy(o => o.ShippedDate.Year)
+                .OrderBy(g => g.Key)
+                .Select(g => new { Year = g.Key, OrdersShipped = g.Count(), Sales = g.Sum(o => o.Subtotal) })
+                .ToList();
+        }
+
+        public static object SummaryOfSalesByQuarter()
+        {
+            return ShippedOrders().GroupBy(o => new { o.ShippedDate.Year, Quarter = Quarter(o.ShippedDate) })
+                .OrderBy(g => g.Key.Year).ThenBy(g => g.Key.Quarter)
+                .Select(g => new { g.Key.Year, g.Key.Quarter, OrdersShipped = g.Count(), Sales = g.Sum(o => o.Subtotal) })
+                .ToList();
+        }
+
+        public static object SalesByCategory(int? categoryId)
+        {
+            NorthwindNETEntities ctx = Globals.CreateObjectContext();
+
+            // The inner joins keep only products that have order lines and a category.
+            var lines = (from c in ctx.Category
+                         join p in ctx.Product on c.ID equals p.CategoryID
+                         join d in ctx.OrderDetail on p.ID equals d.ProductID
+                         where !categoryId.HasValue || c.ID == categoryId.Value
+                         select new
+                         {
+                             CategoryID = c.ID,
+                             CategoryName = c.Name,
+                             ProductName = p.Name,
+                             ExtendedPrice = d.UnitPrice * d.Quantity * (1 - d.Discount)
+                         }).ToList();
+
+            return lines.GroupBy(l => new { l.CategoryID, l.CategoryName, l.ProductName })
+                .OrderBy(g => g.Key.CategoryName).ThenBy(g => g.Key.ProductName)
+                .Select(g => new { g.Key.CategoryID, g.Key.CategoryName, g.Key.ProductName, ProductSales = g.Sum(l => l.ExtendedPrice) })
+                .ToList();
+        }
+
+        public static object SalesTotalsByAmountReport(int? yearNum)
+        {
+            return ShippedOrders().Where(o => !yearNum.HasValue || o.ShippedDate.Year == yearNum.Value)
+                .OrderByDescending(o => o.Subtotal)
+                .Select(o => new { SaleAmount = o.Subtotal, o.OrderID, CompanyName = o.CustomerName, o.ShippedDate })
+                .ToList();
+        }
+
+        public static object SalesByYearReport(int? yearNum)
+        {
+            return ShippedOrders().Where(o => !yearNum.HasValue || o.ShippedDate.Year == yearNum.Value)
+                .OrderBy(o => o.ShippedDate)
+                .Select(o => new { o.ShippedDate, o.OrderID, o.Subtotal, Year = o.ShippedDate.Year })
+                .ToList();
+        }
+
+        public static List<CustomersStatistics.QuaterlyOrdersResultRow> SalesAnalysisReport()
+        {
+            NorthwindNETEntities ctx = Globals.CreateObjectContext();
+
+            var lines = (from o in ctx.Order
+                         join c in ctx.Customer on o.CustomerID equals c.ID
+                         join d in ctx.OrderDetail on o.ID equals d.OrderID
+                         join p in ctx.Product on d.ProductID equals p.ID
+                         select new
+                         {
+                             CustomerId = c.ID,
+                             c.Name,
+                             c.ContactName,
+                             ProductId = p.ID,
+                             ProductName = p.Name,
+                             o.OrderDate,
+                             ExtendedPrice = d.UnitPrice * d.Quantity * (1 - d.Discount)
+                         }).ToList();
+
+            // A quarter with no order lines stays null rather than zero.
+            Func<IEnumerable<decimal>, float?> total = prices => prices.Any() ? (float?)prices.Sum() : null;
+
+            return lines.GroupBy(l => new { l.CustomerId, l.Name, l.ContactName, l.ProductId, l.ProductName })
+                .OrderBy(g => g.Key.Name).ThenBy(g => g.Key.ProductName)
+                .Select(g => new CustomersStatistics.QuaterlyOrdersResultRow()
+                {
+                    CustomerId = g.Key.CustomerId,
+                    Name = g.Key.Name,
+                    ContactName = g.Key.ContactName,
+                    ProductId = g.Key.ProductId,
+                    ProductName = g.Key.ProductName,
+                    Q1Total = total(g.Where(l => Quarter(l.OrderDate) == 1).Select(l => l.ExtendedPrice)),
+                    Q2Total = total(g.Where(l => Quarter(l.OrderDate) == 2).Select(l => l.ExtendedPrice)),
+                    Q3Total = total(g.Where(l => Quarter(l.OrderDate) == 3).Select(l => l.ExtendedPrice)),
+                    Q4Total = total(g.Where(l => Quarter(l.OrderDate) == 4).Select(l => l.ExtendedPrice)),
+                    TotalCost = (float)g.Sum(l => l.ExtendedPrice)
+                }).ToList();
+        }
+
+        /// <summary>
+        /// Both dates are compared by day, so orders shipped at any time on either day are included.
+        /// </summary>
+        public static object EmployeeSalesByCountryReport(DateTime? dateFrom, DateTime? dateTo)
+        {
+            return ShippedOrders().Where(o => (!dateFrom.HasValue || o.ShippedDate.Date >= dateFrom.Value.Date)
+                                           && (!dateTo.HasValue || o.ShippedDate.Date <= dateTo.Value.Date))
+                .OrderBy(o => o.EmployeeCountry).ThenBy(o => o.LastName).ThenBy(o => o.ShippedDate)
+                .Select(o => new { Country = o.EmployeeCountry, o.LastName, o.FirstName, o.ShippedDate, o.OrderID, SaleAmount = o.Subtotal })
+                .ToList();
         }
     }
 }
