@@ -333,7 +333,7 @@ namespace Northwind.NET.BLL
         {
             return ShippedOrders().Where(o => !yearNum.HasValue || o.ShippedDate.Year == yearNum.Value)
                 .OrderByDescending(o => o.Subtotal)
-                .Select(o => new { SaleAmount = o.Subtotal, o.OrderID, CompanyName = o.CustomerName, o.ShippedDate })
+                .Select(o => new { SaleAmount = o.Subtotal, o.OrderID, o.CustomerName, o.ShippedDate })
                 .ToList();
         }
 
