@@ -92,8 +92,8 @@ namespace Northwind.NET.EDM.FE
 
                 string stackTrace = "";
 
-                // When there is an inner exception, its message and stack trace are used instead
-                // of the outer ones.
+                // When there is an inner exception, its message goes before the outer one and its
+                // stack trace is used instead of the outer one.
                 if (ex.InnerException != null)
                 {
                     caption = ex.InnerException.Message + " - ";
@@ -101,9 +101,10 @@ namespace Northwind.NET.EDM.FE
                 }
                 else
                 {
-                    caption += ex.Message;
                     stackTrace = ex.StackTrace;
                 }
+
+                caption += ex.Message;
 
                 MessageBox.Show(caption + Environment.NewLine + Environment.NewLine +
                     stackTrace, applicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
