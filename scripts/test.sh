@@ -6,5 +6,6 @@ cd "$(dirname "$0")/.."
 bash scripts/setup.sh --reload
 dotnet build tests/Northwind.NET.Tests.csproj -c Release -nologo -v q
 export MONO_IOMAP=all
+# In process: under Mono the separate test agent now and then loses its connection to the console.
 xvfb-run -a mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
-    tests/bin/Release/net48/Northwind.NET.Tests.dll --noresult
+    tests/bin/Release/net48/Northwind.NET.Tests.dll --noresult --inprocess
