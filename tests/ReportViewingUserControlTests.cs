@@ -107,6 +107,7 @@ namespace Northwind.NET.Tests
         {
             ComboBox countries = Find<ComboBox>(_screen, "countryComboBox");
             ComboBox categories = Find<ComboBox>(_screen, "categoryIdComboBox");
+            // The customer with no country (Guest Kitchen) adds no entry.
             Assert.AreEqual(new object[] { "", "Brazil", "Norway", "UK" }, countries.Items.Cast<object>().OrderBy(c => c));
             Assert.IsNull(((Reports.ProductCategoriesRow)categories.Items[0]).CategoryID);
             Assert.AreEqual(4, categories.Items.Count);
@@ -170,10 +171,9 @@ namespace Northwind.NET.Tests
             Assert.AreEqual("SalesByYear", loaded.ControlName);
             Assert.AreEqual("Sales By Year Report", loaded.ControlTitle);
 
-            // A type name that holds "Report" still gets it once, at the end.
+            // A type name that holds "Report" still gets it once, at the end, after one space.
             Click(_screen, "customersLabelsReportButton");
-            Assert.That(loaded.ControlTitle, Does.StartWith("Customers Labels").And.EndWith(" Report"));
-            Assert.AreEqual(1, loaded.ControlTitle.Split(new[] { "Report" }, StringSplitOptions.None).Length - 1);
+            Assert.AreEqual("Customers Labels Report", loaded.ControlTitle);
         }
     }
 }

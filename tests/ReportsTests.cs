@@ -24,7 +24,7 @@ namespace Northwind.NET.Tests
             return row.GetType().GetProperty(member).GetValue(row);
         }
 
-        [TestCase(null, 6)]
+        [TestCase(null, 7)]
         [TestCase("nOrWaY", 3)]
         public void CustomerLabelsFiltersByCountryIgnoringCase(string country, int count)
         {

@@ -88,7 +88,8 @@ INSERT INTO "Customer" VALUES
     (3, 'CORNE', 'Corner Pantry', 'Ana Lima', '88 Rua Nova', 'Vila Alta', 'VA', '40000-100', 'Brazil'),
     (4, 'DUNES', 'Dune Grocers', 'Omar Said', '7 Dune Way', 'Sandhaven', NULL, '2040', 'Norway'),
     (5, 'EVERG', 'Evergreen Market', 'Lea Park', '301 Pine Avenue', 'Fernvale', 'Westshire', 'FV3 9ZZ', 'UK'),
-    (6, 'FJORD', 'Fjord Deli', 'Ivar Berg', '2 Harbour Lane', 'Nordvik', NULL, '9000', 'Norway');
+    (6, 'FJORD', 'Fjord Deli', 'Ivar Berg', '2 Harbour Lane', 'Nordvik', NULL, '9000', 'Norway'),
+    (7, 'GUEST', 'Guest Kitchen', 'Sam Doe', '1 Fair Ground', 'Millbrook', NULL, NULL, NULL);
 
 INSERT INTO "Shipper" VALUES
     (1, 'Swift Carriers', '(555) 100-2000'),

@@ -418,8 +418,9 @@ namespace Northwind.NET.EDM.Reports
         }
         /// <summary>
         /// Builds a title from the enum name: "SalesByYear" becomes "Sales By Year Report". A space
-        /// goes before each capital except the first character. Every "Report" is removed before
-        /// one is appended, so the title ends in exactly one "Report" word.
+        /// goes before each capital except the first character. Every "Report" is removed, and the
+        /// space left at the end with it, before one is appended, so the title ends in exactly one
+        /// "Report" word.
         /// </summary>
         private string getReportTitleFromItsType(ReportType reportType)
         {
@@ -439,7 +440,7 @@ namespace Northwind.NET.EDM.Reports
                         resultString += c;
                 }
             }
-            resultString = resultString.Replace("Report", "") + " Report";
+            resultString = resultString.Replace("Report", "").TrimEnd() + " Report";
             return resultString;
         }
 
@@ -494,10 +495,12 @@ namespace Northwind.NET.EDM.Reports
 
             countryComboBox.Items.Clear();
             // A blank first entry stands for "no country filter"; the list was just cleared, so
-            // index 0 is the top.
+            // index 0 is the top. The null entry of customers with no country is left out, as the
+            // list takes no null.
             countryComboBox.Items.Insert(0, string.Empty);
             foreach (string cs in Northwind.NET.BLL.Reports.CustomerCountries())
-                countryComboBox.Items.Add(cs);
+                if (cs != null)
+                    countryComboBox.Items.Add(cs);
 
             categoryIdComboBox.Items.Clear();
             // These replace the designer's "Name"/"ID" members so the list shows
