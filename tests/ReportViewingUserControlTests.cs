@@ -80,7 +80,7 @@ namespace Northwind.NET.Tests
 
         [TestCase("catalogReportButton", "", 8, "CategoryName", "Teas", "")]
         [TestCase("productByCategoryButton", "", 8, "SortGroupLetter", "Q", "")]
-        [TestCase("alphabeticalLiustOfProductsButton", "", 8, "SortGroupLetter", "Q+", "")]
+        [TestCase("alphabeticalListOfProductsButton", "", 8, "SortGroupLetter", "Q+", "")]
         [TestCase("customersLabelsReportButton", "countryComboBox=UK", 2, "Name", "Evergreen Market", "")]
         [TestCase("cmdShippersReport", "", 3, "ShipperName", "Harbor Post", "")]
         [TestCase("invoiceReportButton", "OrderIDTextBox=2", 3, "ProductName", "Hill Rice", "")]
@@ -90,7 +90,7 @@ namespace Northwind.NET.Tests
         [TestCase("salesTotalsByAmountButton", "txtYear=1998", 2, "CustomerName", "Evergreen Market", "")]
         [TestCase("salesByYearReportButton", "txtYear=1998", 2, "OrderID", "7", "yearNum: 1998")]
         [TestCase("SalesAnalysisReportButton", "", 18, "Name", "Dune Grocers", "")]
-        [TestCase("employeSalesByCountryReportButton", "dtpDateFrom=1998-01-01;dtpDateTo=1998-12-31", 2, "LastName", "Marsh",
+        [TestCase("employeeSalesByCountryReportButton", "dtpDateFrom=1998-01-01;dtpDateTo=1998-12-31", 2, "LastName", "Marsh",
             "DateFrom: 1/1/1998\nDateTo: 12/31/1998")]
         public void EachReportButtonShowsItsRows(string button, string filters, int rows, string column, string value, string parameters)
         {

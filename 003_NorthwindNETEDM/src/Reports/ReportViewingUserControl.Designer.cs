@@ -25,7 +25,7 @@ namespace Northwind.NET.EDM.Reports
         private void InitializeComponent()
         {
             this.panel1 = new System.Windows.Forms.Panel();
-            this.employeSalesByCountryReportButton = new System.Windows.Forms.Button();
+            this.employeeSalesByCountryReportButton = new System.Windows.Forms.Button();
             this.salesByYearReportButton = new System.Windows.Forms.Button();
             this.salesByCategoryReportButton = new System.Windows.Forms.Button();
             this.SalesAnalysisReportButton = new System.Windows.Forms.Button();
@@ -36,7 +36,7 @@ namespace Northwind.NET.EDM.Reports
             this.summaryOfSalesByYearReportButton = new System.Windows.Forms.Button();
             this.productByCategoryButton = new System.Windows.Forms.Button();
             this.salesTotalsByAmountButton = new System.Windows.Forms.Button();
-            this.alphabeticalLiustOfProductsButton = new System.Windows.Forms.Button();
+            this.alphabeticalListOfProductsButton = new System.Windows.Forms.Button();
             this.cmdShippersReport = new System.Windows.Forms.Button();
             this.reportViewer1 = new Microsoft.Reporting.WinForms.ReportViewer();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -48,7 +48,7 @@ namespace Northwind.NET.EDM.Reports
             this.txtYear = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.categoryIdComboBox = new System.Windows.Forms.ComboBox();
-            this.PreviewLabel = new System.Windows.Forms.Label();
+            this.OrderIDLabel = new System.Windows.Forms.Label();
             this.OrderIDTextBox = new System.Windows.Forms.TextBox();
             this.refreshButton = new System.Windows.Forms.Button();
             this.countryComboBox = new System.Windows.Forms.ComboBox();
@@ -62,7 +62,7 @@ namespace Northwind.NET.EDM.Reports
             this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel1.Controls.Add(this.employeSalesByCountryReportButton);
+            this.panel1.Controls.Add(this.employeeSalesByCountryReportButton);
             this.panel1.Controls.Add(this.salesByYearReportButton);
             this.panel1.Controls.Add(this.salesByCategoryReportButton);
             this.panel1.Controls.Add(this.SalesAnalysisReportButton);
@@ -73,22 +73,22 @@ namespace Northwind.NET.EDM.Reports
             this.panel1.Controls.Add(this.summaryOfSalesByYearReportButton);
             this.panel1.Controls.Add(this.productByCategoryButton);
             this.panel1.Controls.Add(this.salesTotalsByAmountButton);
-            this.panel1.Controls.Add(this.alphabeticalLiustOfProductsButton);
+            this.panel1.Controls.Add(this.alphabeticalListOfProductsButton);
             this.panel1.Controls.Add(this.cmdShippersReport);
             this.panel1.Location = new System.Drawing.Point(636, 70);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(225, 501);
             this.panel1.TabIndex = 3;
             // 
-            // employeSalesByCountryReportButton
+            // employeeSalesByCountryReportButton
             // 
-            this.employeSalesByCountryReportButton.Location = new System.Drawing.Point(14, 457);
-            this.employeSalesByCountryReportButton.Name = "employeSalesByCountryReportButton";
-            this.employeSalesByCountryReportButton.Size = new System.Drawing.Size(197, 31);
-            this.employeSalesByCountryReportButton.TabIndex = 12;
-            this.employeSalesByCountryReportButton.Text = "Employee Sales By Country Report";
-            this.employeSalesByCountryReportButton.UseVisualStyleBackColor = true;
-            this.employeSalesByCountryReportButton.Click += new System.EventHandler(this.employeSalesByCountryReportButton_Click);
+            this.employeeSalesByCountryReportButton.Location = new System.Drawing.Point(14, 457);
+            this.employeeSalesByCountryReportButton.Name = "employeeSalesByCountryReportButton";
+            this.employeeSalesByCountryReportButton.Size = new System.Drawing.Size(197, 31);
+            this.employeeSalesByCountryReportButton.TabIndex = 12;
+            this.employeeSalesByCountryReportButton.Text = "Employee Sales By Country Report";
+            this.employeeSalesByCountryReportButton.UseVisualStyleBackColor = true;
+            this.employeeSalesByCountryReportButton.Click += new System.EventHandler(this.employeeSalesByCountryReportButton_Click);
             // 
             // salesByYearReportButton
             // 
@@ -190,15 +190,15 @@ namespace Northwind.NET.EDM.Reports
             this.salesTotalsByAmountButton.UseVisualStyleBackColor = true;
             this.salesTotalsByAmountButton.Click += new System.EventHandler(this.salesTotalsByAmountButton_Click);
             // 
-            // alphabeticalLiustOfProductsButton
+            // alphabeticalListOfProductsButton
             // 
-            this.alphabeticalLiustOfProductsButton.Location = new System.Drawing.Point(14, 87);
-            this.alphabeticalLiustOfProductsButton.Name = "alphabeticalLiustOfProductsButton";
-            this.alphabeticalLiustOfProductsButton.Size = new System.Drawing.Size(197, 31);
-            this.alphabeticalLiustOfProductsButton.TabIndex = 2;
-            this.alphabeticalLiustOfProductsButton.Text = "Alphabetical List of Products Report";
-            this.alphabeticalLiustOfProductsButton.UseVisualStyleBackColor = true;
-            this.alphabeticalLiustOfProductsButton.Click += new System.EventHandler(this.alphabeticalLiustOfProductsButton_Click);
+            this.alphabeticalListOfProductsButton.Location = new System.Drawing.Point(14, 87);
+            this.alphabeticalListOfProductsButton.Name = "alphabeticalListOfProductsButton";
+            this.alphabeticalListOfProductsButton.Size = new System.Drawing.Size(197, 31);
+            this.alphabeticalListOfProductsButton.TabIndex = 2;
+            this.alphabeticalListOfProductsButton.Text = "Alphabetical List of Products Report";
+            this.alphabeticalListOfProductsButton.UseVisualStyleBackColor = true;
+            this.alphabeticalListOfProductsButton.Click += new System.EventHandler(this.alphabeticalListOfProductsButton_Click);
             // 
             // cmdShippersReport
             // 
@@ -234,7 +234,7 @@ namespace Northwind.NET.EDM.Reports
             this.panel2.Controls.Add(this.txtYear);
             this.panel2.Controls.Add(this.label2);
             this.panel2.Controls.Add(this.categoryIdComboBox);
-            this.panel2.Controls.Add(this.PreviewLabel);
+            this.panel2.Controls.Add(this.OrderIDLabel);
             this.panel2.Controls.Add(this.OrderIDTextBox);
             this.panel2.Controls.Add(this.refreshButton);
             this.panel2.Controls.Add(this.countryComboBox);
@@ -319,14 +319,14 @@ namespace Northwind.NET.EDM.Reports
             this.categoryIdComboBox.ValueMember = "ID";
             this.categoryIdComboBox.SelectedValueChanged += new System.EventHandler(this.categoryIdComboBox_SelectedValueChanged);
             // 
-            // PreviewLabel
+            // OrderIDLabel
             // 
-            this.PreviewLabel.AutoSize = true;
-            this.PreviewLabel.Location = new System.Drawing.Point(194, 7);
-            this.PreviewLabel.Name = "PreviewLabel";
-            this.PreviewLabel.Size = new System.Drawing.Size(50, 13);
-            this.PreviewLabel.TabIndex = 17;
-            this.PreviewLabel.Text = "Order ID:";
+            this.OrderIDLabel.AutoSize = true;
+            this.OrderIDLabel.Location = new System.Drawing.Point(194, 7);
+            this.OrderIDLabel.Name = "OrderIDLabel";
+            this.OrderIDLabel.Size = new System.Drawing.Size(50, 13);
+            this.OrderIDLabel.TabIndex = 17;
+            this.OrderIDLabel.Text = "Order ID:";
             // 
             // OrderIDTextBox
             // 
@@ -387,7 +387,7 @@ namespace Northwind.NET.EDM.Reports
         #endregion
 
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Button employeSalesByCountryReportButton;
+        private System.Windows.Forms.Button employeeSalesByCountryReportButton;
         private System.Windows.Forms.Button salesByYearReportButton;
         private System.Windows.Forms.Button salesByCategoryReportButton;
         private System.Windows.Forms.Button SalesAnalysisReportButton;
@@ -398,14 +398,14 @@ namespace Northwind.NET.EDM.Reports
         private System.Windows.Forms.Button summaryOfSalesByYearReportButton;
         private System.Windows.Forms.Button productByCategoryButton;
         private System.Windows.Forms.Button salesTotalsByAmountButton;
-        private System.Windows.Forms.Button alphabeticalLiustOfProductsButton;
+        private System.Windows.Forms.Button alphabeticalListOfProductsButton;
         private System.Windows.Forms.Button cmdShippersReport;
         private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Button refreshButton;
         private System.Windows.Forms.ComboBox countryComboBox;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label PreviewLabel;
+        private System.Windows.Forms.Label OrderIDLabel;
         private System.Windows.Forms.TextBox OrderIDTextBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox categoryIdComboBox;

@@ -253,14 +253,14 @@ namespace Northwind.NET.EDM.Reports
                             rptPar);
             }
 
-            public void ViewEmployeeSalesByCountryReport(DateTime? dateForm, DateTime? dateTo)
+            public void ViewEmployeeSalesByCountryReport(DateTime? dateFrom, DateTime? dateTo)
             {
                 ReportParameter rptParDateFrom =null;
                 ReportParameter rptParDateTo = null;
                 // If either date is missing, both parameters fall back to the range
                 // 1/1/1997–12/1/1997, matching the pickers' designer defaults. The data call below
                 // still receives the original values.
-                if (!dateForm.HasValue || !dateTo.HasValue)
+                if (!dateFrom.HasValue || !dateTo.HasValue)
                 {
                     
                     rptParDateFrom = new ReportParameter("DateFrom", "1/1/1997");
@@ -270,16 +270,16 @@ namespace Northwind.NET.EDM.Reports
                 {
                     // Month/day/year with no padding, e.g. 1 December 1997 becomes "12/1/1997".
                     rptParDateFrom = new ReportParameter("DateFrom",string.Format("{0}/{1}/{2}", 
-                                                                            dateForm.Value.Month, 
-                                                                            dateForm.Value.Day, 
-                                                                            dateForm.Value.Year) );
+                                                                            dateFrom.Value.Month, 
+                                                                            dateFrom.Value.Day, 
+                                                                            dateFrom.Value.Year) );
                     rptParDateTo = new ReportParameter("DateTo", string.Format("{0}/{1}/{2}", 
                                                                             dateTo.Value.Month,
                                                                             dateTo.Value.Day,
                                                                             dateTo.Value.Year));
                 }
 
-                var t = Northwind.NET.BLL.Reports.EmployeeSalesByCountryReport(dateForm, dateTo);
+                var t = Northwind.NET.BLL.Reports.EmployeeSalesByCountryReport(dateFrom, dateTo);
 
                 LoadReport(ReportType.EmployeeSalesByCountry,
                             "EmployeeSalesByCountryReport.rdlc",
@@ -315,9 +315,9 @@ namespace Northwind.NET.EDM.Reports
 
         private void viewReport(ReportType reportType)
         {
-            // orderId is the shared TryParse target for the order ID and both year fields, and ret
-            // holds the last parse result.
-            int orderId = -1;
+            // parsedNumber is the shared TryParse target for the order ID and both year fields, and
+            // ret holds the last parse result.
+            int parsedNumber = -1;
             bool ret = false;
 
             switch (reportType)
@@ -347,10 +347,10 @@ namespace Northwind.NET.EDM.Reports
                     break;
                 case ReportType.Invoice:
                     int? orderIdNum = null;
-                    // Empty or non-numeric text sends null rather than the -1 left in orderId.
-                    ret = int.TryParse(OrderIDTextBox.Text, out orderId);
+                    // Empty or non-numeric text sends null rather than the -1 left in parsedNumber.
+                    ret = int.TryParse(OrderIDTextBox.Text, out parsedNumber);
                     if (ret)
-                        orderIdNum = orderId;
+                        orderIdNum = parsedNumber;
                     _rpt.ViewInvoiceReport(orderIdNum);
                     break;
                 case ReportType.ProductByCategory:
@@ -380,9 +380,9 @@ namespace Northwind.NET.EDM.Reports
                     // text sends null.
                     if (!string.IsNullOrEmpty(txtYear.Text))
                     {
-                        ret = int.TryParse(txtYear.Text, out orderId);
+                        ret = int.TryParse(txtYear.Text, out parsedNumber);
                         if (ret)
-                            yearNum = orderId;
+                            yearNum = parsedNumber;
                     }
 
                     _rpt.ViewSalesByYearReport(yearNum);
@@ -392,9 +392,9 @@ namespace Northwind.NET.EDM.Reports
                     int? totalsByAmountYearNum = null;
                     if (!string.IsNullOrEmpty(txtYear.Text))
                     {
-                        ret = int.TryParse(txtYear.Text, out orderId);
+                        ret = int.TryParse(txtYear.Text, out parsedNumber);
                         if (ret)
-                            totalsByAmountYearNum = orderId;
+                            totalsByAmountYearNum = parsedNumber;
                     }
                     _rpt.ViewSalesTotalsByAmountReport(totalsByAmountYearNum);
                     break;
@@ -529,15 +529,8 @@ namespace Northwind.NET.EDM.Reports
         /// </summary>
         private void ReportViewingUserControl_Load(object sender, EventArgs e)
         {
-            try
-            {
-                _rpt = new ReportViewingUserControl.MyReportsViewer(reportViewer1);
-                _rpt.LoadLookUpData += new EventHandler<EventArgs>(loadLookUpData);
-            }
-            finally
-            {
-            }
-            
+            _rpt = new ReportViewingUserControl.MyReportsViewer(reportViewer1);
+            _rpt.LoadLookUpData += new EventHandler<EventArgs>(loadLookUpData);
         }
 
         private void catalogReportButton_Click(object sender, EventArgs e)
@@ -550,7 +543,7 @@ namespace Northwind.NET.EDM.Reports
             viewReport(ReportType.ProductByCategory);
         }
 
-        private void alphabeticalLiustOfProductsButton_Click(object sender, EventArgs e)
+        private void alphabeticalListOfProductsButton_Click(object sender, EventArgs e)
         {
             viewReport(ReportType.AlphabeticalListOfProducts);
         }
@@ -600,7 +593,7 @@ namespace Northwind.NET.EDM.Reports
             viewReport(ReportType.SalesAnalysis);
         }
 
-        private void employeSalesByCountryReportButton_Click(object sender, EventArgs e)
+        private void employeeSalesByCountryReportButton_Click(object sender, EventArgs e)
         {
             viewReport(ReportType.EmployeeSalesByCountry);
         }
