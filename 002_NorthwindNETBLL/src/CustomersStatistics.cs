@@ -8,9 +8,9 @@ namespace Northwind.NET.BLL
     [System.ComponentModel.DataObject]
     public class CustomersStatistics
     {
-        #region "QuaterlyOrdersResultRow Class"
+        #region "QuarterlyOrdersResultRow Class"
 
-        public class QuaterlyOrdersResultRow
+        public class QuarterlyOrdersResultRow
         {
             #region "Properties"
 

@@ -345,7 +345,7 @@ namespace Northwind.NET.BLL
                 .ToList();
         }
 
-        public static List<CustomersStatistics.QuaterlyOrdersResultRow> SalesAnalysisReport()
+        public static List<CustomersStatistics.QuarterlyOrdersResultRow> SalesAnalysisReport()
         {
             NorthwindNETEntities ctx = Globals.CreateObjectContext();
 
@@ -369,7 +369,7 @@ namespace Northwind.NET.BLL
 
             return lines.GroupBy(l => new { l.CustomerId, l.Name, l.ContactName, l.ProductId, l.ProductName })
                 .OrderBy(g => g.Key.Name).ThenBy(g => g.Key.ProductName)
-                .Select(g => new CustomersStatistics.QuaterlyOrdersResultRow()
+                .Select(g => new CustomersStatistics.QuarterlyOrdersResultRow()
                 {
                     CustomerId = g.Key.CustomerId,
                     Name = g.Key.Name,
