@@ -144,7 +144,7 @@ namespace Northwind.NET.EDM.FE {
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.cmdExit);
             this.Controls.Add(this.cmdPrintSalesReports);
-            this.Name = "BainSwitchboardForm";
+            this.Name = "MainSwitchboardForm";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Main Switchboard";
