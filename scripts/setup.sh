@@ -28,5 +28,5 @@ if [ -z "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'northwindnet'"
 fi
 if [ "$reload" = --reload ]; then
     PGPASSWORD=northwind PGOPTIONS=--client-min-messages=warning psql -q -h localhost -U northwind -d northwindnet -v ON_ERROR_STOP=1 \
-        -f 002_NorthwindNETBLL/src/Database/NorthwindNET.sql
+        -f src/Northwind.NET.BLL/Database/NorthwindNET.sql
 fi

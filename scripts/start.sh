@@ -4,6 +4,6 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/setup.sh
-dotnet build 001_NorthwindNETEDMFE/src/Northwind.NET.EDM.FE.csproj -c Release -nologo -v q
-cd 001_NorthwindNETEDMFE/src/bin/Release/net48
+dotnet build src/Northwind.NET.EDM.FE/Northwind.NET.EDM.FE.csproj -c Release -nologo -v q
+cd src/Northwind.NET.EDM.FE/bin/Release/net48
 MONO_IOMAP=all exec mono Northwind.NET.EDM.FE.exe

@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace Northwind.NET.Tests
 {
     /// <summary>
-    /// The business layer's queries against the seeded database (002_NorthwindNETBLL/src/Database).
+    /// The business layer's queries against the seeded database (src/Northwind.NET.BLL/Database).
     /// </summary>
     [TestFixture]
     public class ReportsTests
